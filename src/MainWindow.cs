@@ -1,17 +1,9 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-
-
-using System.Windows.Threading;
-using System.Windows.Resources;
-
 
 namespace WpfApplication1
 {
